@@ -1,0 +1,14 @@
+// using declarations
+
+internal unsafe class  Module
+{
+    public static int WinMain(HINSTANCE__* hInstance, HINSTANCE__* hPrevInstance, sbyte* lpCmdLine, int nCmdShow)
+    {
+        // Windows Forms common dialogs such as the colour picker need a single-threaded apartment,
+        // so this is set before Run.
+        System.Threading.Thread.CurrentThread.ApartmentState = System.Threading.ApartmentState.STA;
+        System.Windows.Forms.Application.Run(new Pollock.Form1());
+        int result = 0;
+        return result;
+    }
+}
