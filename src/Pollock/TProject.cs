@@ -13,6 +13,109 @@ namespace Pollock
     /// </summary>
     public class TProject
     {
+        /// <summary>
+        /// Makes a white canvas of the given size and opens the Text and Setup windows. The font
+        /// and the spacing arrive from the Setup window through its change handlers.
+        /// </summary>
+        public TProject(int width, int height)
+        {
+            m_width = width;
+            m_height = height;
+
+            m_bitmap = new System.Drawing.Bitmap(m_width, m_height);
+            System.Drawing.Graphics gImage = System.Drawing.Graphics.FromImage(m_bitmap);
+            gImage.Clear(System.Drawing.Color.White);
+            gImage.Dispose();
+
+            m_array = new ArrayList();
+            m_arrayList = new ArrayList();
+            m_random = new System.Random();
+
+            m_formText = new FormText();
+            m_formText.Show();
+
+            m_formSetup = new FormSetup(this);
+            m_formSetup.Show();
+
+            m_brush = m_formSetup.GetBrush();
+        }
+
+        /// <summary>
+        /// Places the next character of the Text window at a screen point of the stroke in
+        /// progress. With the text used up nothing is placed.
+        /// </summary>
+        public void AddSymbol(int x, int y)
+        {
+            if (m_formText.GetCharacterCount() <= 0)
+                return;
+
+            // Canvas coordinates, as in GetOffsetFromLastPoint.
+            x -= m_x;
+            y -= m_y;
+
+            int count = m_array.Count;
+            float angle = 0;
+            if (count == 1)
+            {
+                // The first symbol takes the direction towards the second.
+                TSymbol first = m_array[0] as TSymbol;
+                angle = GetAngle(first.GetX(), first.GetY(), x, y);
+                first.SetAngle(-angle);
+            }
+            else if (count > 1)
+            {
+                TSymbol before = m_array[count-2] as TSymbol;
+                TSymbol last = m_array[count-1] as TSymbol;
+                angle = GetAngle(before.GetX(), before.GetY(), last.GetX(), last.GetY(), x, y);
+            }
+
+            // GetAngle counts counter-clockwise with y up, while the symbol's matrix turns
+            // clockwise on screen, so the angle is negated.
+            TSymbol symbol = new TSymbol(m_formText.GetCharacter(), x, y, -angle, GetSymbolBrush(count), GetSymbolFont(count));
+            m_array.Add(symbol);
+
+            m_lastPoint.X = x;
+            m_lastPoint.Y = y;
+        }
+
+        private System.Drawing.Brush GetSymbolBrush(int index)
+        {
+            if (m_colorMode == EnumColorMode.EnumColorModeRandom)
+                return new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(m_random.Next(256), m_random.Next(256), m_random.Next(256)));
+
+            if (m_colorMode == EnumColorMode.EnumColorModeGradient)
+            {
+                // Each step is a tenth of the way to white: 0 to 8 steps and back again.
+                m_lastBrush = (index == 0) ? 0 : m_lastBrush + 1;
+                int step = m_lastBrush % 16;
+                if (step > 8)
+                    step = 16 - step;
+
+                System.Drawing.Color color = m_formSetup.GetColor();
+                return new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(
+                    color.R + (255 - color.R) * step / 10,
+                    color.G + (255 - color.G) * step / 10,
+                    color.B + (255 - color.B) * step / 10));
+            }
+
+            return m_brush;
+        }
+
+        private System.Drawing.Font GetSymbolFont(int index)
+        {
+            if (m_lineMode == EnumLineMode.EnumLineModeBegin && index == 0)
+                return new System.Drawing.Font(m_font.FontFamily, m_formSetup.GetFontHeight() * 2);
+
+            if (m_lineMode == EnumLineMode.EnumLineModeGradient)
+            {
+                // Each symbol is a tenth smaller than the one before, but never below one point.
+                m_lineSizeFactor = (index == 0) ? 1.0f : m_lineSizeFactor * 0.9f;
+                return new System.Drawing.Font(m_font.FontFamily, Math.Max(m_formSetup.GetFontHeight() * m_lineSizeFactor, 1.0f));
+            }
+
+            return m_font;
+        }
+
         public void Close()
         {
             m_formSetup.Close();

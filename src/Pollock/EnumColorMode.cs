@@ -1,0 +1,9 @@
+namespace Pollock
+{
+    public enum EnumColorMode
+    {
+        EnumColorModeNormal,
+        EnumColorModeGradient,
+        EnumColorModeRandom
+    }
+}

@@ -1,0 +1,9 @@
+namespace Pollock
+{
+    public enum EnumLineMode
+    {
+        EnumLineModeNormal,
+        EnumLineModeBegin,
+        EnumLineModeGradient
+    }
+}
