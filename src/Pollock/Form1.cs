@@ -108,7 +108,7 @@ namespace Pollock
 
             if (m_mouseLogic.GetRMB())
             {
-                Point offset = m_mouseLogic.GetOffset();
+                System.Drawing.Point offset = m_mouseLogic.GetOffset();
                 m_project.Move(offset.X, offset.Y);
                 this.Invalidate();
             }
@@ -126,7 +126,7 @@ namespace Pollock
                 m_mouseLogic.SetRMB(false);
 
                 // A click, not a drag, undoes the last finished stroke.
-                if (m_mouseLogic.GetRMBDown() == new Point(e.X, e.Y))
+                if (m_mouseLogic.GetRMBDown() == new System.Drawing.Point(e.X, e.Y))
                     m_project.RemoveLastArray();
             }
 
