@@ -71,20 +71,22 @@ namespace Pollock
 
         private void numericUpDown1_ValueChanged(object sender, System.EventArgs e)
         {
-            m_project.SetFont(GetFont());
+            System.Drawing.Font font = GetFont();
+            m_project.SetFont(font);
 
             // Font.Height is the line spacing in pixels, and a truncated third of it becomes the
             // spacing. A height of 22 gives 7. Setting the value raises
             // numericUpDown2_ValueChanged, which forwards it to the project. A value outside the
             // control's range throws.
-            this.numericUpDown2.Value = new System.Decimal((int)(GetFont().Height / 3));
+            this.numericUpDown2.Value = new System.Decimal((int)(font.Height / 3));
         }
 
         private void comboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            m_project.SetFont(GetFont());
+            System.Drawing.Font font = GetFont();
+            m_project.SetFont(font);
 
-            this.numericUpDown2.Value = new System.Decimal((int)(GetFont().Height / 3));
+            this.numericUpDown2.Value = new System.Decimal((int)(font.Height / 3));
         }
 
         public System.Drawing.Font GetFont()
